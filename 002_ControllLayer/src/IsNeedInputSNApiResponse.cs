@@ -1,0 +1,7 @@
+namespace ControllLayer
+{
+    public class IsNeedInputSNApiResponse
+    {
+        public bool Result { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace ControllLayer
+{
+    public class StationType
+    {
+    }
+}

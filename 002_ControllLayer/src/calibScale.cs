@@ -1,0 +1,8 @@
+namespace ControllLayer
+{
+    public class calibScale
+    {
+        public string GiftWeightMin { get; set; }
+        public string GiftWeightMax { get; set; }
+    }
+}
