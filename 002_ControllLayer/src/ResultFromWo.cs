@@ -1,0 +1,7 @@
+namespace ControllLayer
+{
+    public class ResultFromWo : DataHistory
+    {
+        public string WorkOder { get; set; }
+    }
+}
