@@ -15,6 +15,10 @@ HERE = os.path.dirname(os.path.abspath(__file__))
 ID_FIELDS = ('SerialNumber', 'GiftId', 'CartonId', 'PalletId')
 
 
+def store_row(unit):
+    return {f: unit[f] for f in ID_FIELDS}
+
+
 class Store:
     def __init__(self, seed):
         self.db = seed
@@ -44,8 +48,7 @@ class Store:
         return dict(wo, PO=po, Product=db['products'][wo['Product']], Line=line)
 
     def history_row(self, unit):
-        return {'SerialNumber': unit['SerialNumber'], 'GiftId': unit['GiftId'], 'Key': ','.join(unit['Key']),
-                'CartonId': unit['CartonId'], 'PalletId': unit['PalletId']}
+        return dict(store_row(unit), Key=','.join(unit['Key']))
 
 
 def reply(ok, message, data):
@@ -179,10 +182,6 @@ class Handler(BaseHTTPRequestHandler):
 
     def log_message(self, fmt, *args):
         pass
-
-
-def store_row(unit):
-    return {f: unit[f] for f in ID_FIELDS}
 
 
 def main():
