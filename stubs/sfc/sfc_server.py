@@ -47,8 +47,8 @@ class Store:
         line = dict(db['lines'][wo['Line']], Factory=db['factories'][db['lines'][wo['Line']]['Factory']])
         return dict(wo, PO=po, Product=db['products'][wo['Product']], Line=line)
 
-    def history_row(self, unit):
-        return dict(store_row(unit), Key=','.join(unit['Key']))
+    def history_rows(self, unit):
+        return [dict(store_row(unit), Key=key) for key in unit['Key'] or ['']]
 
 
 def reply(ok, message, data):
@@ -89,7 +89,7 @@ def sendrecv(store, req):
         done = [u['SerialNumber'] for u in store.db['units'] if u['WorkOder'] == wo['WONumber'] and station in u['Passed']]
         return reply(True, 'OK', {'sn': done})
     if kind == 'TRACE_PACKING_HISTORY_BY_SN':
-        rows = [store.history_row(u) for u in store.units_by_id(dut_id)]
+        rows = [row for u in store.units_by_id(dut_id) for row in store.history_rows(u)]
         if not rows:
             return reply(False, 'No packing history for %s' % dut_id, {})
         return reply(True, 'OK', rows)

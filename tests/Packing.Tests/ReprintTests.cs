@@ -104,7 +104,7 @@ namespace Packing.Tests
             {
                 using (var form = Check("PL2312001"))
                 {
-                    Assert.Equal(3, Rows(form).Length);
+                    Assert.Equal(4, Rows(form).Length);
                     Print(form, "PALLET LABEL", 2);
                     Ui.WaitMessage("Dữ liệu in upload lên hệ thống PASS");
                     var label = Ui.Printed().Single();
