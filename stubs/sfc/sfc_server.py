@@ -76,12 +76,13 @@ def sendrecv(store, req):
     if kind == 'BIND':
         if unit is None:
             return reply(False, 'Unknown SN %s' % dut_id, {})
-        for sn in data.get('sn') or []:
+        parts = data.get('sn') or []
+        for sn in parts:
             owner = store.unit(sn)
             if owner is not None and owner is not unit:
                 return reply(False, '%s is already bound to %s' % (sn, owner['SerialNumber']), {})
-        unit['Key'] += [sn for sn in data.get('sn') or [] if sn not in unit['Key']]
-        return reply(True, 'Bound %s to %s' % (', '.join(data.get('sn') or []), unit['SerialNumber']), {})
+        unit['Key'] += [sn for sn in parts if sn not in unit['Key']]
+        return reply(True, 'Bound %s to %s' % (', '.join(parts), unit['SerialNumber']), {})
     if kind == 'GET_COMPLETE_QTY_BY_STATION':
         wo = store.active_wo(station)
         if wo is None:
