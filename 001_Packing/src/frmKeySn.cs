@@ -96,6 +96,7 @@ namespace Packing
                 webClient.DownloadFile(uri, fileName);
                 UserInfor.KeyLabelPath = Path.GetFullPath(fileName);
             }        
+            webClient.Dispose();
             return "";
         }
 
@@ -122,7 +123,7 @@ namespace Packing
                 if (model.data.Status == null || model.data.Status.ToUpper() != "ACTIVE")
                 {
                     DialogResult dialog = MessageBox.Show("Workorder not active. Please ask Line Leader Active WO", "Workorder Load", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    if (dialog != DialogResult.OK)
+                    if (dialog == DialogResult.OK)
                     {
                         Application.Exit();
                     }
@@ -173,6 +174,7 @@ namespace Packing
                     {
                         MessageBox.Show("Chưa có Key Label Template");
                         Application.Exit();
+                        return;
                     }
 
                     string LabelPath = UserInfor.KeyLabelID;
@@ -241,6 +243,7 @@ namespace Packing
 
         public async Task<string> PrintLabel(string SnId)
         {            
+            UserInfor.ResultPrint = "Fail";
             try
             {
                 GetData product = new GetData();
@@ -252,6 +255,7 @@ namespace Packing
                     {
                         Application.Exit();
                     }
+                    return "";
                 }
                 else
                 {
@@ -318,7 +322,7 @@ namespace Packing
 
                     if (SubstringGift.Contains("lblShipCode"))
                     {
-                        if (product.data.PO.Customer.ShipCode.ToString().ToUpper().Trim() != null)
+                        if (product.data.PO.Customer.ShipCode != null)
                         {
                             format.SubStrings["lblShipCode"].Value = (product.data.PO.Customer.ShipCode.ToString().ToUpper().Trim());
                         }
@@ -966,6 +970,10 @@ namespace Packing
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing && engine != null)
+            {
+                engine.Stop(SaveOptions.DoNotSaveChanges);
             }
             base.Dispose(disposing);
         }

@@ -89,6 +89,7 @@ namespace Packing
         webClient.DownloadFile(uri, fileName);
         UserInfor.KeyLabelPath = Path.GetFullPath(fileName);
       }
+      webClient.Dispose();
       return "";
     }
 
@@ -111,7 +112,7 @@ namespace Packing
         if (getData.data.Status == null || getData.data.Status.ToUpper() != "ACTIVE")
         {
           DialogResult dialog = MessageBox.Show("Workorder not active. Please ask Line Leader Active WO", "Workorder Load", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-          if (dialog != DialogResult.OK)
+          if (dialog == DialogResult.OK)
             Application.Exit();
           return;
         }
@@ -140,7 +141,7 @@ namespace Packing
         string LabelData = await this.GetNewTemplate(getData.data.Product.SkuCode, stationType);
         ControllLayer.GetNewLabelTemplate PCBATemplate = new ControllLayer.GetNewLabelTemplate();
         PCBATemplate = JsonSerializer.Deserialize<ControllLayer.GetNewLabelTemplate>(LabelData);
-        string PCBALabelfile = PCBATemplate.results[0].TemplateFile;
+        string PCBALabelfile = PCBATemplate.results.Count > 0 ? PCBATemplate.results[0].TemplateFile : null;
         if ((object)PCBALabelfile != null)
         {
           UserInfor.KeyLabelID = PCBALabelfile;
@@ -149,6 +150,7 @@ namespace Packing
         {
           MessageBox.Show("Chưa có PCBA Label Template");
           Application.Exit();
+          return;
         }
         string LabelPath = UserInfor.KeyLabelID;
         string urlLabel = Properties.Settings.Default.Urlstring + LabelPath;
@@ -206,6 +208,7 @@ namespace Packing
 
     public async Task<string> PrintLabel(string SnId)
     {
+      UserInfor.ResultPrint = "Fail";
       try
       {
         ControllLayer.GetData getData1 = new ControllLayer.GetData();
@@ -217,6 +220,7 @@ namespace Packing
           {
             Application.Exit();
           }
+          return "";
         }
         else
         {
@@ -255,7 +259,7 @@ namespace Packing
           }
           if (SubstringGift.Contains("lblShipCode"))
           {
-            if (getData1.data.PO.Customer.ShipCode.ToString().ToUpper().Trim() != null)
+            if ((object)getData1.data.PO.Customer.ShipCode != null)
               this.format.SubStrings["lblShipCode"].Value = getData1.data.PO.Customer.ShipCode.ToString().ToUpper().Trim();
             else
               this.format.SubStrings["lblShipCode"].Value = "";
@@ -763,6 +767,8 @@ namespace Packing
     {
       if (disposing && this.components != null)
         this.components.Dispose();
+      if (disposing && this.engine != null)
+        this.engine.Stop(SaveOptions.DoNotSaveChanges);
       base.Dispose(disposing);
     }
 

@@ -11,6 +11,8 @@ namespace Seagull.BarTender.Print
 {
     public enum Result { Success, Failure }
 
+    public enum SaveOptions { DoNotSaveChanges }
+
     public class PrintEngineException : Exception
     {
         public PrintEngineException(string message) : base(message) { }
@@ -30,6 +32,9 @@ namespace Seagull.BarTender.Print
         }
         public Window Window { get; private set; }
         public Documents Documents { get; private set; }
+
+        // No engine process stands behind this stand-in, so stopping has nothing to release.
+        public void Stop(SaveOptions saveOptions) { }
     }
 
     public class Documents

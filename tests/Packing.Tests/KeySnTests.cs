@@ -47,9 +47,11 @@ namespace Packing.Tests
             {
                 using (var form = new frmKeySn())
                 {
+                    var wo = Ui.Find<TextBox>(form, "txtWO");
                     form.Show();
                     Ui.WaitMessage("Workorder not active");
-                    Assert.Equal("", Ui.Find<TextBox>(form, "txtWO").Text);
+                    Ui.Assert(() => form.IsDisposed, "the form stayed open");
+                    Assert.Equal("", wo.Text);
                 }
             });
         }
@@ -90,6 +92,17 @@ namespace Packing.Tests
                     Ui.Assert(() => Ui.Printed().Count == 1, "nothing printed");
                     Assert.Equal("KS0000000099", Ui.Printed()[0]["lblSN"]);
                     Assert.Equal("PO2312001", Ui.Printed()[0]["lblPO"]);
+                }
+            });
+            // Line L3's customer has no ship code.
+            Ui.Run("L3_KEYSN_01", () =>
+            {
+                using (var form = Open())
+                {
+                    Ui.Type(form, "txtSub", "KS0000000301");
+                    Ui.Click(form, "btnTest");
+                    Ui.Assert(() => Ui.Printed().Count == 1, "nothing printed");
+                    Assert.Equal("", Ui.Printed()[0]["lblShipCode"]);
                 }
             });
         }

@@ -59,6 +59,17 @@ namespace Packing.Tests
                     Assert.Equal("KS-SUB-TEST", Ui.Printed()[0]["lblSN"]);
                 }
             });
+            // Line L3's customer has no ship code.
+            Ui.Run("L3_PCBA_01", () =>
+            {
+                using (var form = Open())
+                {
+                    Ui.Type(form, "txtSub", "KS-SUB-TEST");
+                    Ui.Click(form, "btnTest");
+                    Ui.Assert(() => Ui.Printed().Count == 1, "nothing printed");
+                    Assert.Equal("", Ui.Printed()[0]["lblShipCode"]);
+                }
+            });
         }
 
         [Fact]

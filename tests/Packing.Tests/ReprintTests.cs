@@ -1,3 +1,4 @@
+using System.Configuration;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -60,14 +61,15 @@ namespace Packing.Tests
         }
 
         [Theory]
-        [InlineData("SN LABEL", "sn_label.txt", "RV5231200002")]
-        [InlineData("KEY LABEL", "key_label.txt", "KS2312000002")]
-        [InlineData("GIFTBOX LABEL", "gift_label.txt", "RV5231200002")]
-        public void Print_a_row_prints_that_label_and_confirms_the_reprint(string type, string template, string id)
+        [InlineData("SN LABEL", "sn_label.txt", "RV5231200002", "SN2312000002")]
+        [InlineData("KEY LABEL", "key_label.txt", "KS2312000002", "SN2312000002")]
+        [InlineData("GIFTBOX LABEL", "gift_label.txt", "RV5231200002", "SN2312000002")]
+        [InlineData("SN LABEL", "sn_label.txt", "RV5231200301", "SN2312000301")] // its factory has no address
+        public void Print_a_row_prints_that_label_and_confirms_the_reprint(string type, string template, string id, string sn)
         {
             Ui.Run("L1_REPRINT_01", () =>
             {
-                using (var form = Check("SN2312000002"))
+                using (var form = Check(sn))
                 {
                     Print(form, type);
                     Assert.Contains("Reprint " + type + " of " + id, Ui.WaitMessage("Dữ liệu in upload lên hệ thống PASS"));
@@ -75,6 +77,34 @@ namespace Packing.Tests
                     Assert.Equal(template, label["label"]);
                     Assert.Equal(id, label["lblSN"]);
                     Assert.Equal("RV5-AX3000", label["lblSkuCode"]);
+                }
+            });
+        }
+
+        [Fact]
+        public void Print_refuses_a_row_whose_product_lookup_fails_or_cannot_reach_the_server()
+        {
+            Ui.Run("L1_REPRINT_01", () =>
+            {
+                using (var form = Check("RV5231200007"))
+                {
+                    Print(form, "SN LABEL");
+                    Ui.WaitMessage("Dữ liệu in upload lên hệ thống PASS");
+                    Print(form, "KEY LABEL"); // the unit has no key
+                    Assert.Contains("Unknown id", Ui.WaitMessage("Lấy thông tin sản phẩm không thành công"));
+                    var settings = (ApplicationSettingsBase)typeof(frmReprint).Assembly.GetType("Packing.Properties.Settings").GetProperty("Default").GetValue(null);
+                    string url = (string)settings["Urlstring"];
+                    settings["Urlstring"] = "http://localhost:1";
+                    Ui.Messages.Clear();
+                    try
+                    {
+                        Print(form, "SN LABEL");
+                        Ui.WaitMessage("Connection Error");
+                        Ui.WaitMessage("Lấy thông tin sản phẩm không thành công");
+                    }
+                    finally { settings["Urlstring"] = url; }
+                    Assert.Single(Ui.Printed());
+                    Assert.DoesNotContain(Ui.Messages, m => m.StartsWith("Dữ liệu in upload"));
                 }
             });
         }
@@ -137,12 +167,15 @@ namespace Packing.Tests
         {
             Ui.Run("L1_REPRINT_01", () =>
             {
+                using (Check("WO2312001")) { }
                 using (var form = Check("SN2312000003"))
                 {
                     Print(form, null);
                     Ui.WaitMessage("Vui lòng chọn loại tem cần in lại!!!");
                     Print(form, "SN LABEL", -1);
                     Ui.WaitMessage("Vui lòng chọn giá trị muốn in");
+                    Print(form, "SN BY WO"); // the grid holds an SN's history, not a work order
+                    Ui.WaitMessage("Vui lòng CHECK WO trước khi in SN BY WO");
                     Assert.Empty(Ui.Printed());
                 }
             });
