@@ -198,6 +198,7 @@ namespace Packing
             catch (Exception ex)
             {
                 MessageBox.Show("Connection Error " + ex.Message);
+                Application.Exit();
             }
         }
 
@@ -594,7 +595,7 @@ namespace Packing
                 GetDataByGift model = new GetDataByGift();
                 model = JsonSerializer.Deserialize<GetDataByGift>(kp);
 
-                UserInfor.OutGitfSN = model.data.sn;
+                UserInfor.OutGitfSN = model.data?.sn;
 
                 if (model.result.ToUpper() == "PASS")
                 {

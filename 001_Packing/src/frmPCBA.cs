@@ -171,6 +171,7 @@ namespace Packing
       catch (Exception ex)
       {
         MessageBox.Show("Connection Error " + ex.Message);
+        Application.Exit();
       }
     }
 
@@ -421,8 +422,8 @@ namespace Packing
       stringBuilder.Append(SkuCode);
       stringBuilder.Append(stationPara);
       stringBuilder.Append(StationCode);
-      HttpResponseMessage response = client.GetAsync(stringBuilder.ToString()).Result;
-      string resultLb = response.Content.ReadAsStringAsync().Result;
+      HttpResponseMessage response = await client.GetAsync(stringBuilder.ToString());
+      string resultLb = await response.Content.ReadAsStringAsync();
       return resultLb;
     }
 
@@ -444,7 +445,7 @@ namespace Packing
         string resultGift = (await httpClient.PostAsync(url, json)).Content.ReadAsStringAsync().Result;
         ControllLayer.GetDataByGift getDataByGift = new ControllLayer.GetDataByGift();
         getDataByGift = JsonSerializer.Deserialize<ControllLayer.GetDataByGift>(resultGift);
-        UserInfor.OutGitfSN = getDataByGift.data.sn;
+        UserInfor.OutGitfSN = getDataByGift.data?.sn;
         if (getDataByGift.result.ToUpper() == "PASS")
         {
           result = true;
