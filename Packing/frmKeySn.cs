@@ -691,7 +691,7 @@ namespace Packing
                                 string[] snList = new string[1];
                                 snList[0] = txtSub.Text.ToUpper();
                                 DataBind data = new DataBind();
-                                data.sn = snList.Cast<string>().ToList();
+                                data.sn = snList.ToList();
 
 
                                 BIND.data_type = "BIND";

@@ -100,15 +100,15 @@ namespace Packing
       Log.Information("connection string {url}", url);
       HttpClient httpClient = new HttpClient();
       httpClient.BaseAddress = new Uri(url);
-      ControllLayer.PostData postData = new ControllLayer.PostData();
+      PostData postData = new PostData();
       postData.data_type = "GET_PRODUCT_INFO";
       postData.dut_id = "none";
       postData.station_id = UserInfor.StationID;
       try
       {
-        string resPostresult = await PostGetData.PostAsync(httpClient, (object)postData);
-        ControllLayer.GetData getData = new ControllLayer.GetData();
-        getData = JsonSerializer.Deserialize<ControllLayer.GetData>(resPostresult);
+        string resPostresult = await PostGetData.PostAsync(httpClient, postData);
+        GetData getData = new GetData();
+        getData = JsonSerializer.Deserialize<GetData>(resPostresult);
         if (getData.data.Status == null || getData.data.Status.ToUpper() != "ACTIVE")
         {
           DialogResult dialog = MessageBox.Show("Workorder not active. Please ask Line Leader Active WO", "Workorder Load", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -126,23 +126,23 @@ namespace Packing
         UserInfor.Product_Infor = resPostresult;
         UserInfor.LineID = getData.data.Line.LineCode;
         this.txtStatusBar.Text = "StationID: " + UserInfor.StationID + "  UserName: " + UserInfor.UserName + "  LineID: " + UserInfor.LineID;
-        if ((object)getData.data.ShipTo != null)
+        if (getData.data.ShipTo != null)
           this.txtTo.Text = getData.data.ShipTo.ToString();
-        else if ((object)getData.data.PO.Customer.Address != null)
+        else if (getData.data.PO.Customer.Address != null)
           this.txtTo.Text = getData.data.PO.Customer.Address.ToString();
         else
           this.txtTo.Text = "";
-        if ((object)getData.data.Product.NewCodeAASPV != null)
+        if (getData.data.Product.NewCodeAASPV != null)
           UserInfor.SNrule = getData.data.Product.NewCodeAASPV.ToString();
         else
           UserInfor.SNrule = "";
         string stationID = UserInfor.StationID;
         string stationType = stationID.Split('_')[1];
         string LabelData = await this.GetNewTemplate(getData.data.Product.SkuCode, stationType);
-        ControllLayer.GetNewLabelTemplate PCBATemplate = new ControllLayer.GetNewLabelTemplate();
-        PCBATemplate = JsonSerializer.Deserialize<ControllLayer.GetNewLabelTemplate>(LabelData);
+        GetNewLabelTemplate PCBATemplate = new GetNewLabelTemplate();
+        PCBATemplate = JsonSerializer.Deserialize<GetNewLabelTemplate>(LabelData);
         string PCBALabelfile = PCBATemplate.results.Count > 0 ? PCBATemplate.results[0].TemplateFile : null;
-        if ((object)PCBALabelfile != null)
+        if (PCBALabelfile != null)
         {
           UserInfor.KeyLabelID = PCBALabelfile;
         }
@@ -178,14 +178,14 @@ namespace Packing
     public static async Task<bool> CheckStatus(string dut_id, string station_id)
     {
       bool result = false;
-      ControllLayer.CheckStatus checkStatus = new ControllLayer.CheckStatus();
+      CheckStatus checkStatus = new CheckStatus();
       checkStatus.dut_id = dut_id;
       checkStatus.station_id = station_id;
       HttpClient httpClient = new HttpClient();
       string sfclink = Properties.Settings.Default.Urlstring;
       string url = sfclink + "/shopfloor/api/connect/";
       Log.Information("connection string {url}", url);
-      string data = JsonSerializer.Serialize<ControllLayer.CheckStatus>(checkStatus);
+      string data = JsonSerializer.Serialize<CheckStatus>(checkStatus);
       StringContent json = new StringContent(data, Encoding.UTF8, "application/json");
       try
       {
@@ -212,8 +212,8 @@ namespace Packing
       UserInfor.ResultPrint = "Fail";
       try
       {
-        ControllLayer.GetData getData1 = new ControllLayer.GetData();
-        getData1 = JsonSerializer.Deserialize<ControllLayer.GetData>(UserInfor.Product_Infor);
+        GetData getData1 = new GetData();
+        getData1 = JsonSerializer.Deserialize<GetData>(UserInfor.Product_Infor);
         if (getData1.data.Status == null || getData1.data.Status.ToUpper() != "ACTIVE")
         {
           DialogResult dialog = MessageBox.Show("Workorder not active. Please ask Line Leader Active WO", "Workorder Load", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -237,30 +237,30 @@ namespace Packing
             this.format.SubStrings["lblPO"].Value = getData1.data.PO.PONumber.ToString().ToUpper().Trim();
           if (SubstringGift.Contains("lblCustomerCode"))
           {
-            if ((object)getData1.data.PO.Customer.CustomerCode != null)
+            if (getData1.data.PO.Customer.CustomerCode != null)
               this.format.SubStrings["lblCustomerCode"].Value = getData1.data.PO.Customer.CustomerCode.ToString().ToUpper().Trim();
             else
               this.format.SubStrings["lblCustomerCode"].Value = "";
           }
           if (SubstringGift.Contains("lblCustomerName"))
           {
-            if ((object)getData1.data.PO.Customer.CustomerName != null)
+            if (getData1.data.PO.Customer.CustomerName != null)
               this.format.SubStrings["lblCustomerName"].Value = getData1.data.PO.Customer.CustomerName.ToString().ToUpper().Trim();
             else
               this.format.SubStrings["lblCustomerName"].Value = "";
           }
           if (SubstringGift.Contains("lblCusAddress"))
           {
-            if ((object)getData1.data.ShipTo != null)
+            if (getData1.data.ShipTo != null)
               this.format.SubStrings["lblCusAddress"].Value = getData1.data.ShipTo.ToString();
-            else if ((object)getData1.data.PO.Customer.Address != null)
+            else if (getData1.data.PO.Customer.Address != null)
               this.format.SubStrings["lblCusAddress"].Value = getData1.data.PO.Customer.Address.ToString();
             else
               this.txtTo.Text = "";
           }
           if (SubstringGift.Contains("lblShipCode"))
           {
-            if ((object)getData1.data.PO.Customer.ShipCode != null)
+            if (getData1.data.PO.Customer.ShipCode != null)
               this.format.SubStrings["lblShipCode"].Value = getData1.data.PO.Customer.ShipCode.ToString().ToUpper().Trim();
             else
               this.format.SubStrings["lblShipCode"].Value = "";
@@ -273,7 +273,7 @@ namespace Packing
             this.format.SubStrings["lblModel"].Value = getData1.data.Product.Model.ToString().ToUpper().Trim();
           if (SubstringGift.Contains("lblProductName"))
           {
-            if ((object)getData1.data.Product.ProductName != null)
+            if (getData1.data.Product.ProductName != null)
               this.format.SubStrings["lblProductName"].Value = getData1.data.Product.ProductName.ToString().ToUpper().Trim();
             else
               this.format.SubStrings["lblProductName"].Value = "";
@@ -282,56 +282,56 @@ namespace Packing
             this.format.SubStrings["lblCodeAASPV"].Value = getData1.data.Product.CodeAASPV.ToString().ToUpper().Trim();
           if (SubstringGift.Contains("lblCodeUPC"))
           {
-            if ((object)getData1.data.Product.CodeUPC != null)
+            if (getData1.data.Product.CodeUPC != null)
               this.format.SubStrings["lblCodeUPC"].Value = getData1.data.Product.CodeUPC.ToString().ToUpper().Trim();
             else
               this.format.SubStrings["lblCodeUPC"].Value = "";
           }
           if (SubstringGift.Contains("lblAffiliate"))
           {
-            if ((object)getData1.data.Product.Affiliate != null)
+            if (getData1.data.Product.Affiliate != null)
               this.format.SubStrings["lblAffiliate"].Value = getData1.data.Product.Affiliate.ToString().ToUpper().Trim();
             else
               this.format.SubStrings["lblAffiliate"].Value = "";
           }
           if (SubstringGift.Contains("lblCodeAffiliate"))
           {
-            if ((object)getData1.data.Product.CodeAffiliate != null)
+            if (getData1.data.Product.CodeAffiliate != null)
               this.format.SubStrings["lblCodeAffiliate"].Value = getData1.data.Product.CodeAffiliate.ToString().ToUpper().Trim();
             else
               this.format.SubStrings["lblCodeAffiliate"].Value = "";
           }
           if (SubstringGift.Contains("lblCartonGTIN"))
           {
-            if ((object)getData1.data.Product.CartonGTIN != null)
+            if (getData1.data.Product.CartonGTIN != null)
               this.format.SubStrings["lblCartonGTIN"].Value = getData1.data.Product.CartonGTIN.ToString().ToUpper().Trim();
             else
               this.format.SubStrings["lblCartonGTIN"].Value = "";
           }
           if (SubstringGift.Contains("lblPalletGTIN"))
           {
-            if ((object)getData1.data.Product.PalletGTIN != null)
+            if (getData1.data.Product.PalletGTIN != null)
               this.format.SubStrings["lblPalletGTIN"].Value = getData1.data.Product.PalletGTIN.ToString().ToUpper().Trim();
             else
               this.format.SubStrings["lblPalletGTIN"].Value = "";
           }
           if (SubstringGift.Contains("lblEANCode"))
           {
-            if ((object)getData1.data.Product.EANCode != null)
+            if (getData1.data.Product.EANCode != null)
               this.format.SubStrings["lblEANCode"].Value = getData1.data.Product.EANCode.ToString().ToUpper().Trim();
             else
               this.format.SubStrings["lblEANCode"].Value = "";
           }
           if (SubstringGift.Contains("lblModelName"))
           {
-            if ((object)getData1.data.Product.ModelName != null)
+            if (getData1.data.Product.ModelName != null)
               this.format.SubStrings["lblModelName"].Value = getData1.data.Product.ModelName.ToString().ToUpper().Trim();
             else
               this.format.SubStrings["lblModelName"].Value = "";
           }
           if (SubstringGift.Contains("lblFirmware"))
           {
-            if ((object)getData1.data.Product.FirmwareVersion != null)
+            if (getData1.data.Product.FirmwareVersion != null)
               this.format.SubStrings["lblFirmware"].Value = getData1.data.Product.FirmwareVersion.ToString().ToUpper().Trim();
             else
               this.format.SubStrings["lblFirmware"].Value = "";
@@ -342,14 +342,14 @@ namespace Packing
             this.format.SubStrings["lblPalletID"].Value = "Data empty";
           if (SubstringGift.Contains("lblFactoryCode"))
           {
-            if ((object)getData1.data.Line.Factory.FactoryCode != null)
+            if (getData1.data.Line.Factory.FactoryCode != null)
               this.format.SubStrings["lblFactoryCode"].Value = getData1.data.Line.Factory.FactoryCode.ToString().ToUpper().Trim();
             else
               this.format.SubStrings["lblFactoryCode"].Value = "";
           }
           if (SubstringGift.Contains("lblFactoryName"))
           {
-            if ((object)getData1.data.Line.Factory.FactoryName != null)
+            if (getData1.data.Line.Factory.FactoryName != null)
               this.format.SubStrings["lblFactoryName"].Value = getData1.data.Line.Factory.FactoryName.ToString().ToUpper().Trim();
             else
               this.format.SubStrings["lblFactoryName"].Value = "";
@@ -358,7 +358,7 @@ namespace Packing
             this.format.SubStrings["lblCoo"].Value = "Made in Vietnam";
           if (SubstringGift.Contains("lblFactAddress"))
           {
-            if ((object)getData1.data.Line.Factory.Address != null)
+            if (getData1.data.Line.Factory.Address != null)
               this.format.SubStrings["lblFactAddress"].Value = getData1.data.Line.Factory.Address.ToString().ToUpper().Trim();
             else
               this.format.SubStrings["lblFactAddress"].Value = "";
@@ -430,7 +430,7 @@ namespace Packing
     public static async Task<bool> CheckStatusGift(string giftInfor, string station_id)
     {
       bool result = false;
-      ControllLayer.CheckStatusGift checkStatus = new ControllLayer.CheckStatusGift();
+      CheckStatusGift checkStatus = new CheckStatusGift();
       checkStatus.data_type = "GET_SN_BY_GIFT";
       checkStatus.dut_id = giftInfor;
       checkStatus.station_id = station_id;
@@ -438,13 +438,13 @@ namespace Packing
       string sfclink = Properties.Settings.Default.Urlstring;
       string url = sfclink + "/shopfloor/api/sendrecvdatasfc/";
       Log.Information("connection string {url}", url);
-      string data = JsonSerializer.Serialize<ControllLayer.CheckStatusGift>(checkStatus);
+      string data = JsonSerializer.Serialize<CheckStatusGift>(checkStatus);
       StringContent json = new StringContent(data, Encoding.UTF8, "application/json");
       try
       {
         string resultGift = (await httpClient.PostAsync(url, json)).Content.ReadAsStringAsync().Result;
-        ControllLayer.GetDataByGift getDataByGift = new ControllLayer.GetDataByGift();
-        getDataByGift = JsonSerializer.Deserialize<ControllLayer.GetDataByGift>(resultGift);
+        GetDataByGift getDataByGift = new GetDataByGift();
+        getDataByGift = JsonSerializer.Deserialize<GetDataByGift>(resultGift);
         UserInfor.OutGitfSN = getDataByGift.data?.sn;
         if (getDataByGift.result.ToUpper() == "PASS")
         {
@@ -483,18 +483,18 @@ namespace Packing
       Log.Information("connection string {url1}", url);
       HttpClient httpClient = new HttpClient();
       httpClient.BaseAddress = new Uri(url);
-      ControllLayer.PostData postData = new ControllLayer.PostData();
+      PostData postData = new PostData();
       postData.data_type = "GET_COMPLETE_QTY_BY_STATION";
       postData.dut_id = "none";
       postData.station_id = StationID;
       try
       {
-        string resPostresult = await PostGetData.PostAsync(httpClient, (object)postData);
-        ControllLayer.GetQtyComplete getQtyComplete = new ControllLayer.GetQtyComplete();
-        getQtyComplete = JsonSerializer.Deserialize<ControllLayer.GetQtyComplete>(resPostresult);
+        string resPostresult = await PostGetData.PostAsync(httpClient, postData);
+        GetQtyComplete getQtyComplete = new GetQtyComplete();
+        getQtyComplete = JsonSerializer.Deserialize<GetQtyComplete>(resPostresult);
         if (getQtyComplete.result == "PASS")
         {
-          qtyComplete = getQtyComplete.data.sn.Count<string>().ToString();
+          qtyComplete = getQtyComplete.data.sn.Count().ToString();
           return qtyComplete;
         }
         MessageBox.Show("Không lấy được số lượng đã hoàn thành của WO " + getQtyComplete.message);
@@ -555,53 +555,53 @@ namespace Packing
             string url = sfclink + "/shopfloor/api/connect/";
             Log.Information("connection string {url}", url);
             httpClient.BaseAddress = new Uri(url);
-            ControllLayer.CheckStatus checkStatus = new ControllLayer.CheckStatus();
+            CheckStatus checkStatus = new CheckStatus();
             checkStatus.dut_id = UserInfor.OutGitfSN;
             checkStatus.station_id = UserInfor.StationID;
             try
             {
-              string resPostresult1 = await PostGetData.PostAsync(httpClient, (object)checkStatus);
-              ControllLayer.GetDataStatus getDataStatus = new ControllLayer.GetDataStatus();
-              getDataStatus = JsonSerializer.Deserialize<ControllLayer.GetDataStatus>(resPostresult1);
+              string resPostresult1 = await PostGetData.PostAsync(httpClient, checkStatus);
+              GetDataStatus getDataStatus = new GetDataStatus();
+              getDataStatus = JsonSerializer.Deserialize<GetDataStatus>(resPostresult1);
               if (getDataStatus.result.ToUpper() == "PASS")
               {
                 HttpClient client = new HttpClient();
                 string urlBind = sfclink + "/shopfloor/api/sendrecvdatasfc/";
                 client.BaseAddress = new Uri(urlBind);
                 Log.Information("connection string {url}", urlBind);
-                ControllLayer.BIND bIND = new ControllLayer.BIND();
+                BIND bind = new BIND();
                 string[] snList = new string[1]
                 {
                   this.txtSub.Text.ToUpper()
                 };
-                ControllLayer.DataBind dataBind = new ControllLayer.DataBind();
-                dataBind.sn = snList.Cast<string>().ToList<string>();
-                bIND.data_type = "BIND";
-                bIND.dut_id = UserInfor.OutGitfSN;
-                bIND.station_id = UserInfor.StationID;
-                bIND.data = dataBind;
+                DataBind dataBind = new DataBind();
+                dataBind.sn = snList.ToList();
+                bind.data_type = "BIND";
+                bind.dut_id = UserInfor.OutGitfSN;
+                bind.station_id = UserInfor.StationID;
+                bind.data = dataBind;
                 try
                 {
-                  ControllLayer.GetData getData = JsonSerializer.Deserialize<ControllLayer.GetData>(await PostGetData.PostAsync(client, (object)bIND));
+                  GetData getData = JsonSerializer.Deserialize<GetData>(await PostGetData.PostAsync(client, bind));
                   if (getData.result.ToUpper() == "PASS")
                   {
                     string SNLabel = this.txtSN.Text.ToUpper();
                     await this.PrintLabel(SNLabel);
                     if (UserInfor.ResultPrint == "Success")
                     {
-                      HttpClient http1 = new HttpClient();
+                      HttpClient http = new HttpClient();
                       string sfcLinkPost = Properties.Settings.Default.Urlstring;
                       string urlPostFinal = sfcLinkPost + "/shopfloor/api/connect_final/";
-                      http1.BaseAddress = new Uri(urlPostFinal);
-                      ControllLayer.PostConnectFinal post1 = new ControllLayer.PostConnectFinal();
-                      post1.dut_id = UserInfor.OutGitfSN;
-                      post1.station_id = UserInfor.StationID;
-                      post1.status = true;
-                      post1.error_description = "OK";
-                      post1.total_time = timing.ElapsedMilliseconds;
+                      http.BaseAddress = new Uri(urlPostFinal);
+                      PostConnectFinal post = new PostConnectFinal();
+                      post.dut_id = UserInfor.OutGitfSN;
+                      post.station_id = UserInfor.StationID;
+                      post.status = true;
+                      post.error_description = "OK";
+                      post.total_time = timing.ElapsedMilliseconds;
                       try
                       {
-                        ControllLayer.GetData getData1 = JsonSerializer.Deserialize<ControllLayer.GetData>(await PostGetData.PostAsync(http1, (object)post1));
+                        GetData getData1 = JsonSerializer.Deserialize<GetData>(await PostGetData.PostAsync(http, post));
                         if (getData1.result.ToUpper() == "PASS")
                         {
                           this.lbStatus.Text = "PASS";
@@ -628,20 +628,20 @@ namespace Packing
                     }
                     else
                     {
-                      using (HttpClient http2 = new HttpClient())
+                      using (HttpClient http = new HttpClient())
                       {
                         string sfcLinkPost = Properties.Settings.Default.Urlstring;
                         string urlPostFinal = sfcLinkPost + "/shopfloor/api/connect_final/";
-                        http2.BaseAddress = new Uri(urlPostFinal);
-                        ControllLayer.PostConnectFinal post2 = new ControllLayer.PostConnectFinal();
-                        post2.dut_id = UserInfor.OutGitfSN;
-                        post2.station_id = UserInfor.StationID;
-                        post2.status = false;
-                        post2.error_description = "Có lỗi trong quá trình in";
-                        post2.total_time = timing.ElapsedMilliseconds;
+                        http.BaseAddress = new Uri(urlPostFinal);
+                        PostConnectFinal post = new PostConnectFinal();
+                        post.dut_id = UserInfor.OutGitfSN;
+                        post.station_id = UserInfor.StationID;
+                        post.status = false;
+                        post.error_description = "Có lỗi trong quá trình in";
+                        post.total_time = timing.ElapsedMilliseconds;
                         try
                         {
-                          ControllLayer.GetData getData1 = JsonSerializer.Deserialize<ControllLayer.GetData>(await PostGetData.PostAsync(http2, (object)post2));
+                          GetData getData1 = JsonSerializer.Deserialize<GetData>(await PostGetData.PostAsync(http, post));
                           if (getData1.result.ToUpper() == "PASS")
                           {
                             this.lbStatus.Text = "PASS";
@@ -755,7 +755,7 @@ namespace Packing
     {
       this.focusAndSelectSN();
       Printers printers = new Printers();
-      foreach (Seagull.BarTender.Print.Printer printer in printers)
+      foreach (Printer printer in printers)
       {
         this.cboPrinter.Items.Add(printer.PrinterName);
       }
