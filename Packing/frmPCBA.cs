@@ -30,6 +30,8 @@ namespace Packing
     private static extern void ReleaseCapture();
     [DllImport("user32.dll")]
     private static extern void SendMessage(IntPtr hwnd, int wmsg, int wparam, int lparam);
+    const int WM_SYSCOMMAND = 0x0112;
+    const int MOUSE_MOVE = 0xF012;
     public string appName = "Packing Label Print";
     public Engine engine = null;
     public LabelFormatDocument format = null;
@@ -472,7 +474,7 @@ namespace Packing
     private void pictureBox1_MouseDown(object sender, MouseEventArgs e)
     {
       ReleaseCapture();
-      SendMessage(this.Handle, 274, 61458, 0);
+      SendMessage(this.Handle, WM_SYSCOMMAND, MOUSE_MOVE, 0);
     }
 
     private async Task<string> Get_Qty_Complete(string StationID)
@@ -719,13 +721,13 @@ namespace Packing
     private void txtStatusBar_MouseDown(object sender, MouseEventArgs e)
     {
       ReleaseCapture();
-      SendMessage(this.Handle, 274, 61458, 0);
+      SendMessage(this.Handle, WM_SYSCOMMAND, MOUSE_MOVE, 0);
     }
 
     private void frmGift_MouseDown(object sender, MouseEventArgs e)
     {
       ReleaseCapture();
-      SendMessage(this.Handle, 274, 61458, 0);
+      SendMessage(this.Handle, WM_SYSCOMMAND, MOUSE_MOVE, 0);
     }
 
     private void txtSN_KeyDown(object sender, KeyEventArgs e)
